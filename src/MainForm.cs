@@ -120,6 +120,9 @@ namespace Journalism_Drive_Mapper
             //CHECK IF WE ARE CONNECTED TO THE NETWORK
             if (My.MyProject.Computer.Network.IsAvailable == true)
             {
+                //CHECK FOR A NEWER VERSION OF THE PROGRAM
+                CheckForUpdate();
+
                 //NOW CHECK IF WE ARE CONNECTED TO THE ACGUEST WIRELESS - NOT VALID FOR MAPPING DRIVE
                 if (OnACGuestNetwork() == true)
                 {
