@@ -67,7 +67,7 @@ public class MainFormTests : IDisposable
                 failure = ex;
             }
             timer.Stop();
-            MainForm.UpdateClicked = true;
+            MainForm.UpdateClicked = true; //ENDS A WAIT FOR THE UPDATE BUTTONS THAT THE TEST LEFT UNANSWERED
             form.Close();
         };
         Application.ThreadException += thrown;
