@@ -207,11 +207,11 @@ public class MainFormTests : IDisposable
     }
 
     [Theory]
-    [InlineData("wrong", "Invalid Username or Password.  Error Code: 86")]
-    [InlineData("secret", "Bad Network Path.  Error Code: 53")]
-    public void AFailedConnectShowsItsErrorAndLetsTheUserTryAgain(string password, string error)
+    [InlineData("wrong", false, "Invalid Username or Password.  Error Code: 86")]
+    [InlineData("secret", true, "Bad Network Path.  Error Code: 53")]
+    public void AFailedConnectShowsItsErrorAndLetsTheUserTryAgain(string password, bool shareMissing, string error)
     {
-        if (password == "secret")
+        if (shareMissing)
             Directory.Delete(Path.Combine(Server, "journalism"));
         Connect("abcd1234", password, form =>
         {
