@@ -210,6 +210,7 @@ namespace Journalism_Drive_Mapper
             psi.RedirectStandardOutput = true;
             p.StartInfo = psi;
             p.Start();
+            using (p)
             using (var sOut = p.StandardOutput)
             {
                 if (sOut.ReadToEnd().Contains(BAD_WIFI_NAME))
@@ -229,7 +230,10 @@ namespace Journalism_Drive_Mapper
             try
             {
                 System.Net.Dns.GetHostEntry(SERVER_ADDRESS);
-                My.MyProject.Computer.Network.Ping(SERVER_ADDRESS);
+                if (My.MyProject.Computer.Network.Ping(SERVER_ADDRESS) == false)
+                {
+                    throw new System.Net.NetworkInformation.PingException("The file server does not answer.");
+                }
                 return false;
             }
             catch (Exception ex)
@@ -247,6 +251,7 @@ namespace Journalism_Drive_Mapper
                 p.StartInfo = psi;
                 p.Start();
                 string results;
+                using (p)
                 using (var sOut = p.StandardOutput)
                 {
                     results = sOut.ReadToEnd();

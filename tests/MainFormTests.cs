@@ -157,12 +157,13 @@ public class MainFormTests : IDisposable
     }
 
     [Theory]
-    [InlineData("Cisco AnyConnect Secure Mobility Client", "nameserver 10.1.1.1", null)]
-    [InlineData(null, "search campus.example\nnameserver 10.1.1.1", "Your network configuration is using external DNS servers.")]
-    [InlineData(null, "search campus.example\nnameserver 10.254.21.2", "You are not connected to the college VPN server.")]
-    public void AnUnresolvableFileServerShowsWhyItCanNotConnect(string vpnAdapter, string resolvConf, string reason)
+    [InlineData("files.campus.invalid", "Cisco AnyConnect Secure Mobility Client", "nameserver 10.1.1.1", null)]
+    [InlineData("files.campus.invalid", null, "search campus.example\nnameserver 10.1.1.1", "Your network configuration is using external DNS servers.")]
+    [InlineData("files.campus.invalid", null, "search campus.example\nnameserver 10.254.21.2", "You are not connected to the college VPN server.")]
+    [InlineData("240.0.0.1", null, "search campus.example\nnameserver 10.254.21.2", "You are not connected to the college VPN server.")] //RESOLVES, BUT NOTHING ANSWERS ITS PING
+    public void AnUnreachableFileServerShowsWhyItCanNotConnect(string server, string vpnAdapter, string resolvConf, string reason)
     {
-        MainForm.SERVER_ADDRESS = "files.campus.invalid";
+        MainForm.SERVER_ADDRESS = server;
         Environment.SetEnvironmentVariable("VPN_ADAPTER", vpnAdapter);
         Environment.SetEnvironmentVariable("RESOLV_CONF", Path.Combine(root, "resolv.conf"));
         File.WriteAllText(Path.Combine(root, "resolv.conf"), resolvConf + "\n");
