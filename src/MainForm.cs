@@ -443,7 +443,7 @@ namespace Journalism_Drive_Mapper
         //JUST GOES AND CLICKS CONNECT SUB
         private void UsernameTextBox_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ConnectButton.PerformClick();
             }
@@ -451,7 +451,7 @@ namespace Journalism_Drive_Mapper
 
         private void PasswordTextBox_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ConnectButton.PerformClick();
             }
